@@ -37,12 +37,10 @@ public class ProcessPaymentAction : IProcessPaymentAction
 
         switch (request.Payment.TransactionType)
         {
-            case TransactionType.Recurring:
-            case TransactionType.APMRecurring:
+            case TransactionType.Recurrent:
                 response = await ExecuteRecurrentPaymentAsync(request, _connectorConfig, cancellationToken);
                 break;
-            case TransactionType.CardSale:
-            case TransactionType.APMSale:
+            case TransactionType.Single:
                 response = await ExecuteSinglePaymentAsync(request, _connectorConfig, cancellationToken);
                 break;
         }

@@ -1,6 +1,7 @@
 using Valviro.Connector.Core.Actions;
 using Valviro.Connector.Core.Configuration;
 using Valviro.Connector.Core.Plugin;
+using Valviro.Connector.Template.Helpers;
 
 namespace Valviro.Connector.Template;
 
@@ -24,8 +25,8 @@ public class TemplatePlugin : IConnectorPlugin
         return connectorConfiguration;
     }
 
-    public string ConnectorName { get; }
-    public ConnectorPluginMetadata Metadata { get; }
-    public IEnumerable<ConnectorAction> SupportedActions { get; }
-    public bool HasWebhookSupport { get; }
+    public string ConnectorName { get; } = TemplateConstants.ConnectorName;
+    public ConnectorPluginMetadata Metadata { get; } = new() { Description = "Template card payment connector talking REST to its payment provider.", Version = typeof(TemplatePlugin).Assembly.GetName().Version?.ToString() };
+    public IEnumerable<ConnectorAction> SupportedActions { get; } = new[] { ConnectorAction.GetTransaction, ConnectorAction.ProcessPayment, ConnectorAction.ProcessRefund, ConnectorAction.CapturePayment, ConnectorAction.VoidPayment };
+    public bool HasWebhookSupport { get; } = true;
 }

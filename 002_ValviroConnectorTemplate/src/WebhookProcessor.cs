@@ -2,6 +2,7 @@ using Valviro.Connector.Core.Exceptions;
 using Valviro.Connector.Core.Webhooks;
 using Valviro.Connector.Template.Helpers;
 using Valviro.Connector.Template.Webhook;
+using SignatureHelper = Valviro.Connector.Template.Helpers.SignatureHelper;
 
 namespace Valviro.Connector.Template;
 

@@ -3,6 +3,7 @@ using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Newtonsoft.Json.Linq;
 using Valviro.Connector.Core.Configuration;
 using Valviro.Connector.Template;
+using Valviro.Connector.Template.Helpers;
 using Valviro.Connector.Core.Webhooks;
 
 namespace Connector.TestProject;
@@ -13,11 +14,12 @@ public class GetTransactionActionTests
     [TestMethod]
     public void GetTransactionAsyncTest()
     {
+        var payment = Provider.PayAsync(false, 280088888).Result;
         var action = new GetTransactionAction();
 
         var transRequest = new Valviro.Connector.Core.Actions.GetTransaction.GetTransactionRequest
         {
-            TransactionId = "280088888"
+            TransactionId = payment.ExternalPaymentId
         };
         var config = new AvailableConnectorConfiguration
         {
@@ -28,62 +30,38 @@ public class GetTransactionActionTests
 
         var transResponse = System.Threading.Tasks.Task.Run(async () => await action.GetTransactionAsync(transRequest, config, default)).Result;
 
-        Assert.Fail();
+        Assert.AreEqual("280088888", transResponse.Id);
+        Assert.AreEqual("000", transResponse.TransactionStatus.Code);
+        Assert.AreEqual("AUTHORIZED", transResponse.ActionStatus.Message);
     }
 
     [TestMethod]
     public void TestWebhook()
     {
+        var payment = Provider.PayAsync(true, 28003178).Result;
+        var body = Provider.ChargeAsync(payment.ExternalPaymentId).Result;
         var rawWebHook = new RawWebhook(TemplateConstants.ConnectorName)
         {
-            Body = null,
-            RawRequestContent = "",
+            Body = body,
+            RawRequestContent = body.ToString(),
             RawQueryParamsStr = "",
-
-            //mada webhook
             Headers = new(){
-                    { "Content-Type", "application/x-www-form-urlencoded; charset=utf-8" },
-                    { "Accept-Encoding", "gzip,deflate" },
-                    { "Host", "webhook-relay.example" },
-                    { "User-Agent", "Apache-HttpClient/4.5.12 (Java/1.8.0_352)" },
-                    { "Content-Length", "485" },
-                    { "X-Forwarded-For", "203.0.113.10" },
-                    { "X-Forwarded-Proto", "https" }
-            },
-            QueryParams = new(){
-                    {"amount", "3450"},
-                    {"response_code", "10078"},
-                    {"card_number", "444000******0010"},
-                    {"signature", "4d3ed34bd65edd8a0f3fc0e7661d0626a94d0122455f66a41cd47fafdb921af9"},
-                    {"merchant_identifier", "MERCHANT_ID_PLACEHOLDER"},
-                    {"access_code", "ACCESS_CODE_PLACEHOLDER"},
-                    {"order_description", "Valviro T-Shirts"},
-                    {"payment_option", "VISA"},
-                    {"expiry_date", "3901"},
-                    {"customer_ip", "::1"},
-                    {"language", "en"},
-                    {"eci", "ECOMMERCE"},
-                    {"fort_id", "169996200009755966"},
-                    {"command", "PURCHASE"},
-                    {"response_message", "failed to check fraud screen"},
-                    {"merchant_reference", "28003178"},
-                    {"customer_email", "test@test.com"},
-                    {"currency", "SAR"},
-                    {"status", "10"}
+                    { "Content-Type", "application/json" }
             }
         };
 
         var procWebHook = new WebhookProcessor();
 
-        try
-        {
-            procWebHook.ValidateWebhookSchema(rawWebHook);
-            Assert.IsTrue(true);
-        }
-        catch (Exception ex)
-        {
-            Assert.Fail();
-        }
+        Assert.IsTrue(procWebHook.CanHandleWebhook(rawWebHook));
+        procWebHook.ValidateWebhookSchema(rawWebHook);
+        procWebHook.ValidateWebhookSignature(rawWebHook, new WebhookConfig());
+        var ids = procWebHook.GetTransactionIds(rawWebHook);
+        Assert.AreEqual(payment.ExternalPaymentId, ids.ExternalTransactionId);
+        Assert.AreEqual(28003178L, ids.ValviroTransactionId);
+        var status = procWebHook.GetWebhookStatus(rawWebHook);
+        Assert.AreEqual("CAPTURED", status.StatusName);
+        Assert.IsTrue(status.IsSuccessStatus);
+        Assert.AreEqual($"{body["card"]["id"]}&&{payment.ExternalTokenReference}", status.TokenName);
     }
 
     [TestMethod]
@@ -122,8 +100,8 @@ public class GetTransactionActionTests
 
             Payment = new Valviro.Connector.Core.Actions.ProcessPayment.PaymentInfo
             {
-                PaymentType = PaymentType.Card,
-                TransactionType = TransactionType.Full,
+                PaymentType = PaymentType.CARD,
+                TransactionType = TransactionType.Single,
                 Reference = "28008888",
                 PassThrough = "Testttt",
                 ValviroTransactionId = 299999999,
@@ -161,12 +139,18 @@ public class GetTransactionActionTests
 
         var response = System.Threading.Tasks.Task.Run(async () => await action.ProcessPaymentAsync(processPaymentRequest, config, default)).Result;
 
-        Assert.Fail();
+        Assert.AreEqual("000", response.ActionStatus.Code);
+        Assert.AreEqual("AUTHORIZED", response.ActionStatus.Message);
+        var charge = Provider.ChargeAsync(response.ExternalPaymentId).Result;
+        Assert.AreEqual("AUTHORIZED", (string)charge["status"]);
+        Assert.AreEqual("299999999", (string)charge["reference"]["transaction"]);
     }
 
     [TestMethod]
     public void ProcessRecurringPaymentAsyncTest()
     {
+        var earlier = Provider.PayAsync(true).Result;
+        var savedCardId = Provider.ChargeAsync(earlier.ExternalPaymentId).Result["card"]["id"];
         var processPaymentRequest = new Valviro.Connector.Core.Actions.ProcessPayment.ProcessPaymentRequest
         {
             ErrorUrl = "https://shop.example/callback",
@@ -200,14 +184,14 @@ public class GetTransactionActionTests
 
             Payment = new Valviro.Connector.Core.Actions.ProcessPayment.PaymentInfo
             {
-                PaymentType = PaymentType.Card,
-                TransactionType = TransactionType.Recurring,
+                PaymentType = PaymentType.CARD,
+                TransactionType = TransactionType.Recurrent,
                 Reference = "28008085",
                 PassThrough = "Testttt",
                 ValviroTransactionId = 2999999999,
                 PpfpmId = 261,
                 MerchantInitiated = true,
-                PreviousPaymentId = "card_V3Dv3723957FkXD11fl4q217&&cus_TS06A5520231259o2H41105339",
+                PreviousPaymentId = $"{savedCardId}&&{earlier.ExternalTokenReference}",
                 Dcb = new Valviro.Connector.Core.Actions.PaymentMethods.PaymentMethodDcbOptions
                 {
                     Pin = null,
@@ -239,19 +223,25 @@ public class GetTransactionActionTests
 
         var response = System.Threading.Tasks.Task.Run(async () => await action.ProcessPaymentAsync(processPaymentRequest, config, default)).Result;
 
-        Assert.Fail();
+        Assert.AreEqual("000", response.ActionStatus.Code);
+        Assert.AreEqual("CAPTURED", response.ActionStatus.Message);
+        Assert.AreNotEqual(earlier.ExternalPaymentId, response.ExternalPaymentId);
+        var charge = Provider.ChargeAsync(response.ExternalPaymentId).Result;
+        Assert.AreEqual(savedCardId.ToString(), (string)charge["card"]["id"]);
+        Assert.AreEqual("2999999999", (string)charge["reference"]["transaction"]);
     }
 
     [TestMethod]
     public void TestRefund()
     {
+        var payment = Provider.PayAsync(true).Result;
         var processRefundRequest = new Valviro.Connector.Core.Actions.ProcessRefund.ProcessRefundRequest
         {
             Amount = 52.50M,
             //NOTE, refund must be less than the originally payment.
             Currency = "AED",
             Reason = "Bad Service",
-            ConnectorTransactionId = "chg_TS04A592023132XXXXXXXXXXX"      //NOTE: Assign the "ConnectorTransactionId" (eg: "chg_xxxxxxxxxxxxxxxxxxxx"), from the response of "PaymentCallBack", after your successfull payment.
+            ConnectorTransactionId = payment.ExternalPaymentId      //NOTE: the "ConnectorTransactionId" is the charge id from the response of a successful, captured payment.
         };
 
         var config = new AvailableConnectorConfiguration
@@ -266,6 +256,7 @@ public class GetTransactionActionTests
 
         var response = System.Threading.Tasks.Task.Run(async () => await action.ProcessRefundAsync(processRefundRequest, config, default)).Result;
 
-        Assert.Fail();
+        Assert.AreEqual("SUCCESS", response.ActionStatus.Code);
+        Assert.AreEqual(52.50M, (decimal)Provider.ChargeAsync(payment.ExternalPaymentId).Result["refunds"][0]["amount"]);
     }
 }

@@ -3,7 +3,8 @@ using System.Web;
 namespace Valviro.Connector.Template.Helpers
 {
     /// <summary>
-    /// Chooses endpoint addresses from the ASPNETCORE_ENVIRONMENT variable.
+    /// Chooses endpoint addresses from the ASPNETCORE_ENVIRONMENT variable; CONNECTOR_BASE_URL, when
+    /// set, points the provider endpoints at another host.
     /// </summary>
     public static class Environment
     {
@@ -20,12 +21,23 @@ namespace Valviro.Connector.Template.Helpers
 
             if (!string.IsNullOrEmpty(environment))
             {
-                return environment == "Production" ? prodUrl : SandboxUrl;
+                return OnBaseUrl(environment == "Production" ? prodUrl : SandboxUrl);
             }
             else
             {
-                return SandboxUrl;
+                return OnBaseUrl(SandboxUrl);
             }
+        }
+
+        /// <summary>
+        /// With CONNECTOR_BASE_URL set, e.g. to http://127.0.0.1:5080, the url keeps its path on that
+        /// base; unset, the url is returned as it is.
+        /// </summary>
+        private static string OnBaseUrl(string url)
+        {
+            string baseUrl = System.Environment.GetEnvironmentVariable("CONNECTOR_BASE_URL");
+
+            return string.IsNullOrEmpty(baseUrl) ? url : baseUrl.TrimEnd('/') + new Uri(url).AbsolutePath;
         }
         /// <summary>
         /// Lower-cases the variable before matching, so "Production" and "production" both reach

@@ -6,11 +6,12 @@ using Valviro.Connector.Core.Actions.ProcessRefund;
 using Valviro.Connector.Core.Actions.VoidPayment;
 using Valviro.Connector.Template.Models;
 using Valviro.Connector.Template.Models.Charge;
-using Valviro.Connector.Template.Models.Charge.CaptureRequest;
 using Valviro.Connector.Template.Models.CheckStatus;
 using Valviro.Connector.Template.Models.Refunds;
 using Valviro.Connector.Template.Models.Tokens;
 using Valviro.Connector.Template.Models.Void;
+using Post = Valviro.Connector.Template.Models.Post;
+using Redirect = Valviro.Connector.Template.Models.Redirect;
 
 namespace Valviro.Connector.Template.Helpers;
 

@@ -2,7 +2,7 @@ namespace Valviro.Connector.Template.Webhook
 {
     /// <summary>
     /// One notification address per environment. Each ends in the connector name, matching
-    /// Constants.ConnectorName.
+    /// TemplateConstants.ConnectorName.
     /// </summary>
     public static class WebhooksUrl
     {

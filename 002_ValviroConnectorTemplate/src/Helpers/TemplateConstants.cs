@@ -1,6 +1,6 @@
 namespace Valviro.Connector.Template.Helpers;
 
-public static class Constants
+public static class TemplateConstants
 {
     /// <summary>
     /// Matches the last segment of every webhook URL.

@@ -80,7 +80,7 @@ public class ProcessPaymentAction : IProcessPaymentAction
             var resp = JsonConvert.DeserializeObject<CardTokenResponse>(connResponse.Content);
             
             var chargeResponse = await ChargeAsync(resp, request, configuration,
-                default, true);
+                cancellationToken, true);
 
             return Mapper.Map(chargeResponse);
         }
@@ -115,7 +115,7 @@ public class ProcessPaymentAction : IProcessPaymentAction
             var resp = JsonConvert.DeserializeObject<CardTokenResponse>(connResponse.Content);
             
             var chargeResponse = await ChargeAsync(resp, request, configuration,
-                default);
+                cancellationToken);
 
             return Mapper.Map(chargeResponse);
         }

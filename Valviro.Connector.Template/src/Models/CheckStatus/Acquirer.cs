@@ -5,10 +5,10 @@ namespace Valviro.Connector.Template.Models.CheckStatus
     /// </summary>
     public class Acquirer
     {
-        public Response1 response { get; set; }
+        public AcquirerResponse response { get; set; }
     }
 
-    public class Response1
+    public class AcquirerResponse
     {
         public string code { get; set; }
 

@@ -5,10 +5,10 @@ namespace Valviro.Connector.Template.Models.CheckStatus
     /// </summary>
     public class Gateway
     {
-        public Response2 response { get; set; }
+        public GatewayResponse response { get; set; }
     }
 
-    public class Response2
+    public class GatewayResponse
     {
         public string code { get; set; }
 

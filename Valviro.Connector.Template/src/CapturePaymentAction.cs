@@ -19,8 +19,8 @@ namespace Valviro.Connector.Template;
 
         public CapturePaymentAction()
         {
-            _connectorName = "Template";
-            _secretKey = "SecretKey";
+            _connectorName = TemplateConstants.ConnectorName;
+            _secretKey = TemplateConstants.SecretKey;
         }
 
         public async Task<CapturePaymentResponse> CapturePaymentAsync(CapturePaymentRequest request,
@@ -31,8 +31,8 @@ namespace Valviro.Connector.Template;
                 var command = Mapper.MapCapture(request);
                  
                 var connRequest = new RestRequest(Method.POST);
-                connRequest.AddHeader("content-type", "application/json");
-                connRequest.AddHeader("Authorization", "Bearer " + configuration.MerchantConfiguration["SecretKey"]);
+                connRequest.AddHeader("content-type", TemplateConstants.JsonType);
+                connRequest.AddHeader("Authorization", "Bearer " + configuration.MerchantConfiguration[TemplateConstants.SecretKey]);
                 var settings = new JsonSerializerSettings
                 {
                     ContractResolver = new OrderedContractResolver(),
@@ -40,10 +40,10 @@ namespace Valviro.Connector.Template;
                 };
                 
                 connRestClient =
-                    new RestClient(Environment.GetEnvironmentUrl("https://connector/v2/charges",
-                        "https://connector/v2/charges"));
+                    new RestClient(Environment.GetEnvironmentUrl(ChargeUrl.BaseProductionUrl,
+                        ChargeUrl.BaseSandboxUrl));
                 var json = JsonConvert.SerializeObject(command, Formatting.Indented, settings);
-                connRequest.AddParameter("application/json", json, ParameterType.RequestBody);
+                connRequest.AddParameter(TemplateConstants.JsonType, json, ParameterType.RequestBody);
                 var connResponse = await connRestClient.ExecuteAsync(connRequest, cancellationToken);
                 var response = JsonConvert.DeserializeObject<ChargeResponse>(connResponse.Content);
                 var resp = Mapper.MapCaptureResponse(response);

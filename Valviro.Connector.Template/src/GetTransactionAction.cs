@@ -2,6 +2,8 @@ using Valviro.Connector.Core.Actions;
 using Valviro.Connector.Core.Actions.GetTransaction;
 using Valviro.Connector.Core.Configuration;
 using Valviro.Connector.Core.Exceptions;
+using Valviro.Connector.Template.Helpers;
+using Valviro.Connector.Template.Models.Charge;
 using Valviro.Connector.Template.Models.CheckStatus;
 using Newtonsoft.Json;
 using RestSharp;
@@ -18,8 +20,8 @@ public class GetTransactionAction : IGetTransactionAction
 
     public GetTransactionAction()
     {
-        _connectorName = "Template";
-        _secretKey = "SecretKey";
+        _connectorName = TemplateConstants.ConnectorName;
+        _secretKey = TemplateConstants.SecretKey;
     }
 
     public async Task<GetTransactionResponse> GetTransactionAsync(GetTransactionRequest request,
@@ -29,10 +31,10 @@ public class GetTransactionAction : IGetTransactionAction
         validator.ValidateMerchantConfig(_connectorName, configuration, new[] {_secretKey});
 
         var connRequest = new RestRequest(Method.GET);
-        connRequest.AddHeader("content-type", "application/json");
-        connRequest.AddHeader("Authorization", "Bearer " + configuration.MerchantConfiguration["SecretKey"]);
-        var url = Environment.GetEnvironmentUrl("https://connector/v2/charges",
-            "https://connector/v2/charges");
+        connRequest.AddHeader("content-type", TemplateConstants.JsonType);
+        connRequest.AddHeader("Authorization", "Bearer " + configuration.MerchantConfiguration[TemplateConstants.SecretKey]);
+        var url = Environment.GetEnvironmentUrl(ChargeUrl.BaseProductionUrl,
+            ChargeUrl.BaseSandboxUrl);
         url = $"{url}/{request.TransactionId}";
         connRestClient = new RestClient($"{url}");
         var connResponse = await connRestClient.ExecuteAsync(connRequest, cancellationToken);

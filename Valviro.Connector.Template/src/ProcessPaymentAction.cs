@@ -21,8 +21,8 @@ public class ProcessPaymentAction : IProcessPaymentAction
 
     public ProcessPaymentAction()
     {
-        _connectorName = "Template";
-        _secretKey = "SecretKey";
+        _connectorName = TemplateConstants.ConnectorName;
+        _secretKey = TemplateConstants.SecretKey;
     }
 
     public async Task<ProcessPaymentResponse> ProcessPaymentAsync(ProcessPaymentRequest request,
@@ -63,7 +63,7 @@ public class ProcessPaymentAction : IProcessPaymentAction
             var command = Mapper.MapRecurringPayment(request);
 
             var connRequest = new RestRequest(Method.POST);
-            connRequest.AddHeader("content-type", "application/json");
+            connRequest.AddHeader("content-type", TemplateConstants.JsonType);
             connRequest.AddHeader("Authorization", "Bearer " + configuration.SecretKey);
             var settings = new JsonSerializerSettings
             {
@@ -72,10 +72,10 @@ public class ProcessPaymentAction : IProcessPaymentAction
                 NullValueHandling = NullValueHandling.Ignore
             };
                 
-            connRestClient = new RestClient(Environment.GetEnvironmentUrl("https://connector/v2/tokens",
-                "https://connector/v2/tokens"));
+            connRestClient = new RestClient(Environment.GetEnvironmentUrl(TokenUrl.BaseProductionUrl,
+                TokenUrl.BaseSandboxUrl));
             var json = JsonConvert.SerializeObject(command, Formatting.Indented, settings);
-            connRequest.AddParameter("application/json", json, ParameterType.RequestBody);
+            connRequest.AddParameter(TemplateConstants.JsonType, json, ParameterType.RequestBody);
             var connResponse = await connRestClient.ExecuteAsync(connRequest, cancellationToken);
             var resp = JsonConvert.DeserializeObject<CardTokenResponse>(connResponse.Content);
             
@@ -99,7 +99,7 @@ public class ProcessPaymentAction : IProcessPaymentAction
             var command = Mapper.MapSinglePayment(request);
 
             var connRequest = new RestRequest(Method.POST);
-            connRequest.AddHeader("content-type", "application/json");
+            connRequest.AddHeader("content-type", TemplateConstants.JsonType);
             connRequest.AddHeader("Authorization", "Bearer " + configuration.SecretKey);
             var settings = new JsonSerializerSettings
             {
@@ -107,10 +107,10 @@ public class ProcessPaymentAction : IProcessPaymentAction
                 NullValueHandling = NullValueHandling.Ignore
             };
                 
-            connRestClient = new RestClient(Environment.GetEnvironmentUrl("https://connector/v2/tokens",
-                "https://connector/v2/tokens"));
+            connRestClient = new RestClient(Environment.GetEnvironmentUrl(TokenUrl.BaseProductionUrl,
+                TokenUrl.BaseSandboxUrl));
             var json = JsonConvert.SerializeObject(command, Formatting.Indented, settings);
-            connRequest.AddParameter("application/json", json, ParameterType.RequestBody);
+            connRequest.AddParameter(TemplateConstants.JsonType, json, ParameterType.RequestBody);
             var connResponse = await connRestClient.ExecuteAsync(connRequest, cancellationToken);
             var resp = JsonConvert.DeserializeObject<CardTokenResponse>(connResponse.Content);
             
@@ -138,7 +138,7 @@ public class ProcessPaymentAction : IProcessPaymentAction
             var command = Mapper.MapCharge(request, cardToken, isRecurring);
 
             var connRequest = new RestRequest(Method.POST);
-            connRequest.AddHeader("content-type", "application/json");
+            connRequest.AddHeader("content-type", TemplateConstants.JsonType);
             connRequest.AddHeader("Authorization", "Bearer " + configuration.SecretKey);
             var settings = new JsonSerializerSettings
             {
@@ -147,15 +147,15 @@ public class ProcessPaymentAction : IProcessPaymentAction
             };
             if (request.CapturePayment == true)
                 connRestClient =
-                    new RestClient(Environment.GetEnvironmentUrl("https://connector/v2/charges",
-                        "https://connector/v2/charges"));
+                    new RestClient(Environment.GetEnvironmentUrl(ChargeUrl.BaseProductionUrl,
+                        ChargeUrl.BaseSandboxUrl));
             else
                 connRestClient =
-                    new RestClient(Environment.GetEnvironmentUrl("https://connector/v2/authorise",
-                        "https://connector/v2/authorise")); 
+                    new RestClient(Environment.GetEnvironmentUrl(AuthoriseUrl.BaseProductionUrl,
+                        AuthoriseUrl.BaseSandboxUrl)); 
             
             var json = JsonConvert.SerializeObject(command, Formatting.Indented, settings);
-            connRequest.AddParameter("application/json", json, ParameterType.RequestBody);
+            connRequest.AddParameter(TemplateConstants.JsonType, json, ParameterType.RequestBody);
             var connResponse = await connRestClient.ExecuteAsync(connRequest, cancellationToken);
             var resp = JsonConvert.DeserializeObject<ChargeResponse>(connResponse.Content);
 

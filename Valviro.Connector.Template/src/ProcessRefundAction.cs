@@ -19,8 +19,8 @@ public class ProcessRefundAction : IProcessRefundAction
 
     public ProcessRefundAction()
     {
-        _connectorName = "Template";
-        _secretKey = "SecretKey";
+        _connectorName = TemplateConstants.ConnectorName;
+        _secretKey = TemplateConstants.SecretKey;
     }
 
     public async Task<ProcessRefundResponse> ProcessRefundAsync(ProcessRefundRequest request,
@@ -34,17 +34,17 @@ public class ProcessRefundAction : IProcessRefundAction
             var command = Mapper.Map(request);
 
             var connRequest = new RestRequest(Method.POST);
-            connRequest.AddHeader("content-type", "application/json");
-            connRequest.AddHeader("Authorization", "Bearer " + configuration.MerchantConfiguration["SecretKey"]);
+            connRequest.AddHeader("content-type", TemplateConstants.JsonType);
+            connRequest.AddHeader("Authorization", "Bearer " + configuration.MerchantConfiguration[TemplateConstants.SecretKey]);
             var settings = new JsonSerializerSettings
             {
                 ContractResolver = new OrderedContractResolver(),
                 NullValueHandling = NullValueHandling.Ignore
             };
-            connClient = new RestClient(Environment.GetEnvironmentUrl("https://aconnector/v2/refund",
-                "https://connector/v2/refund"));
+            connClient = new RestClient(Environment.GetEnvironmentUrl(RefundUrl.BaseProductionUrl,
+                RefundUrl.BaseSandboxUrl));
             var json = JsonConvert.SerializeObject(command, Formatting.Indented, settings);
-            connRequest.AddParameter("application/json", json, ParameterType.RequestBody);
+            connRequest.AddParameter(TemplateConstants.JsonType, json, ParameterType.RequestBody);
             var connResponse = await connClient.ExecuteAsync(connRequest, cancellationToken);
             var response = JsonConvert.DeserializeObject<RefundResponse>(connResponse.Content);
             var resp = Mapper.Map(response);

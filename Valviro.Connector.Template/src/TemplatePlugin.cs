@@ -18,7 +18,7 @@ public class TemplatePlugin : IConnectorPlugin
                     Description = "SecretKey",
                     DisplayLabel = "SecretKey",
                     IsRequired = true,
-                    Key = "SecretKey",
+                    Key = TemplateConstants.SecretKey,
                 }
             }
         };

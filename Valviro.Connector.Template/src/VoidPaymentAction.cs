@@ -19,8 +19,8 @@ public class VoidPaymentAction : IVoidPaymentAction
 
     public VoidPaymentAction()
     {
-        _connectorName = "Template";
-        _secretKey = "SecretKey";
+        _connectorName = TemplateConstants.ConnectorName;
+        _secretKey = TemplateConstants.SecretKey;
     }
 
     public async Task<VoidPaymentResponse> VoidPaymentAsync(VoidPaymentRequest request,
@@ -34,17 +34,17 @@ public class VoidPaymentAction : IVoidPaymentAction
             var command = Mapper.Map(request);
 
             var connRequest = new RestRequest(Method.POST);
-            connRequest.AddHeader("content-type", "application/json");
-            connRequest.AddHeader("Authorization", "Bearer " + configuration.MerchantConfiguration["SecretKey"]);
+            connRequest.AddHeader("content-type", TemplateConstants.JsonType);
+            connRequest.AddHeader("Authorization", "Bearer " + configuration.MerchantConfiguration[TemplateConstants.SecretKey]);
             var settings = new JsonSerializerSettings
             {
                 ContractResolver = new OrderedContractResolver(),
                 NullValueHandling = NullValueHandling.Ignore
             };
-            connClient = new RestClient(Environment.GetEnvironmentUrl("https://aconnector/v2/void",
-                "https://connector/v2/void"));
+            connClient = new RestClient(Environment.GetEnvironmentUrl(VoidUrl.BaseProductionUrl,
+                VoidUrl.BaseSandboxUrl));
             var json = JsonConvert.SerializeObject(command, Formatting.Indented, settings);
-            connRequest.AddParameter("application/json", json, ParameterType.RequestBody);
+            connRequest.AddParameter(TemplateConstants.JsonType, json, ParameterType.RequestBody);
             var connResponse = await connClient.ExecuteAsync(connRequest, cancellationToken);
             var response = JsonConvert.DeserializeObject<VoidResponse>(connResponse.Content);
             var resp = Mapper.Map(response);

@@ -10,9 +10,9 @@ public class WebhookProcessor : IWebhookProcessor
 {
     private readonly List<string> _successEventTypes = new List<string>
     {       
-        "CAPTURED"
+        TemplateConstants.SUCCESS_CAPTURED
     };
-    public bool CanHandleWebhook(RawWebhook rawWebhook) => rawWebhook.SourceConnector == "Template";
+    public bool CanHandleWebhook(RawWebhook rawWebhook) => rawWebhook.SourceConnector == TemplateConstants.ConnectorName;
 
     public void ValidateWebhookSchema(RawWebhook rawWebhook)
     {

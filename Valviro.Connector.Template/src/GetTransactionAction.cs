@@ -36,7 +36,7 @@ public class GetTransactionAction : IGetTransactionAction
         var url = Environment.GetEnvironmentUrl(ChargeUrl.BaseProductionUrl,
             ChargeUrl.BaseSandboxUrl);
         url = $"{url}/{request.TransactionId}";
-        connRestClient = new RestClient($"{url}");
+        connRestClient = new RestClient(url);
         var connResponse = await connRestClient.ExecuteAsync(connRequest, cancellationToken);
         var response = JsonConvert.DeserializeObject<CheckStatusResponse>(connResponse.Content);
         var resp = Mapper.Map(response);
